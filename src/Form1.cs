@@ -20,6 +20,10 @@ namespace PDF_Print_Server_Setup
         /// </summary>
         private Process server;
         private ProcessStartInfo serverStartInfo;
+        /// <summary>
+        /// Set before Application.Exit, so that the close it raises is let through.
+        /// </summary>
+        private bool zamykanieAplikacji;
 
         /// <summary>
         /// Budowniczy
@@ -375,12 +379,15 @@ namespace PDF_Print_Server_Setup
         /// <param name="e"></param>
         protected override void OnClosing(CancelEventArgs e)
         {
+            if (zamykanieAplikacji)
+                return;
             // When the menu option is unchecked, closing only hides the window, and the
             // application keeps running in the tray.
             if (CloseAppOnFormClose.CheckState == CheckState.Checked)
             {
-                // Application.Exit closes the open forms, and OnClosing may then be called again
-                // for this form.
+                // Application.Exit closes the open forms, and under Mono calls OnClosing again for
+                // this form; the flag lets that second call through.
+                zamykanieAplikacji = true;
                 Application.Exit();
             }
             else
@@ -397,6 +404,7 @@ namespace PDF_Print_Server_Setup
         /// <param name="e"></param>
         private void zakończToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            zamykanieAplikacji = true;
             Application.Exit();
         }
     }
