@@ -92,9 +92,7 @@ public class Form1Tests : WindowTest
         Click(form, "ExtensionAddBtn");
 
         Assert.Equal(new[] { "txt", "rtf", "pdf", "doc" }, Listed(form));
-        extension added = zmienne.rozszerzenia.Last();
-        Assert.Equal(new[] { "doc", "/usr/bin/doc2ps", "-q", "-d" },
-                     new[] { added.type, added.path, added.beforeFileName, added.beforePrinterName });
+        Assert.Equal(new[] { "doc", "/usr/bin/doc2ps", "-q", "-d" }, Values(zmienne.rozszerzenia.Last()));
     }
 
     [Fact]
@@ -123,9 +121,7 @@ public class Form1Tests : WindowTest
         Click(form, "ExtensionEditBtn");
 
         Assert.Equal(new[] { "txt", "rtf", "pdf", "docx" }, Listed(form));
-        extension edited = zmienne.rozszerzenia[3];
-        Assert.Equal(new[] { "docx", "d", "e", "f" },
-                     new[] { edited.type, edited.path, edited.beforeFileName, edited.beforePrinterName });
+        Assert.Equal(new[] { "docx", "d", "e", "f" }, Values(zmienne.rozszerzenia[3]));
     }
 
     [Fact]
@@ -158,7 +154,7 @@ public class Form1Tests : WindowTest
         Assert.Equal(Folder, Field<TextBox>(next, "DirectoryName").Text);
         Assert.Equal(new[] { "txt", "rtf", "pdf", "doc" }, Listed(next));
         Assert.Equal(new[] { "pdf", "lpr", "-o fit", "-P", "doc", "/usr/bin/doc2ps", "-q", "-d" },
-                     zmienne.rozszerzenia.Skip(2).SelectMany(e => new[] { e.type, e.path, e.beforeFileName, e.beforePrinterName }));
+                     zmienne.rozszerzenia.Skip(2).SelectMany(Values));
     }
 
     [Fact]
@@ -189,7 +185,7 @@ public class Form1Tests : WindowTest
                      new[] { Field<Button>(form, "serverStartBtn").Enabled, Field<Button>(form, "serverStopBtn").Enabled, tray.Items[0].Enabled, tray.Items[1].Enabled });
 
         tray.Items[1].PerformClick();
-        Assert.True(server.WaitForExit(10000), "wait");
+        Assert.True(server.WaitForExit(10000));
         Assert.Equal(new[] { true, false, true, false },
                      new[] { Field<Button>(form, "serverStartBtn").Enabled, Field<Button>(form, "serverStopBtn").Enabled, tray.Items[0].Enabled, tray.Items[1].Enabled });
         Assert.Equal(EventLogEntryType.Information, LastLogEntry().EntryType);
@@ -199,7 +195,7 @@ public class Form1Tests : WindowTest
         Field<Process>(form, "server").WaitForExit();
         MessageTitle(() => Click(form, "serverStopBtn"));
         Assert.Equal(EventLogEntryType.Warning, LastLogEntry().EntryType);
-        Assert.True(Field<Button>(form, "serverStartBtn").Enabled, "last");
+        Assert.True(Field<Button>(form, "serverStartBtn").Enabled);
     }
 
     [Fact]

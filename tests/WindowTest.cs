@@ -40,11 +40,10 @@ public abstract class WindowTest : IDisposable
     public void Dispose()
     {
         Application.Idle -= answering;
-        Process server = forms.Count > 0 ? Field<Process>(forms[0], "server") : null;
         foreach (Form form in forms)
             form.Dispose();
         Environment.CurrentDirectory = workingFolder;
-        try { if (server != null) server.Kill(); } catch (Exception) { }
+        Directory.Delete(Folder, true);
     }
 
     /// <summary>
@@ -123,6 +122,11 @@ public abstract class WindowTest : IDisposable
             Field<TextBox>(dialog, "ExtensionParamsBeforePrinterName").Text = beforePrinterName;
             Click(dialog, "ExtensionAcceptBtn");
         });
+    }
+
+    protected static string[] Values(extension e)
+    {
+        return new[] { e.type, e.path, e.beforeFileName, e.beforePrinterName };
     }
 
     protected static string[] Listed(Form1 form)
