@@ -20,10 +20,10 @@ namespace PDF_Print_Server_Setup
         private Button ExtensionCancelBtn;
         /// <summary>
         /// Null when the form is built for adding; set only by the index constructor, which also
-        /// fixes tmpIndex.
+        /// fixes indexToEdit.
         /// </summary>
         private PDFPrinterServer.extension extensionToEdit;
-        private int tmpIndex;
+        private int indexToEdit;
 
         protected override void Dispose(bool disposing)
         {
@@ -185,7 +185,7 @@ namespace PDF_Print_Server_Setup
             // Index must be valid for both rozszerzenia and rozszerzenia_mini, since the edit
             // handler writes the same index into the second list.
             extensionToEdit = PDFPrinterServer.zmienne.rozszerzenia[index];
-            tmpIndex = index;
+            indexToEdit = index;
             ExtensionNameBox.Text = extensionToEdit.type;
             ExtensionAppPathBox.Text = extensionToEdit.path;
             ExtensionParamsBeforeFileName.Text = extensionToEdit.beforeFileName;
@@ -200,7 +200,7 @@ namespace PDF_Print_Server_Setup
         {
             extensionToEdit.changeWhole(ExtensionNameBox.Text, ExtensionAppPathBox.Text, ExtensionParamsBeforeFileName.Text, ExtensionParamsBeforePrinterName.Text);
             // Keeps rozszerzenia_mini in step with the edited entry at the same position.
-            PDFPrinterServer.zmienne.rozszerzenia_mini[tmpIndex] = ExtensionNameBox.Text;
+            PDFPrinterServer.zmienne.rozszerzenia_mini[indexToEdit] = ExtensionNameBox.Text;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
