@@ -300,8 +300,7 @@ namespace PDF_Print_Server_Setup
                 // logs it, and the buttons then stay as they were.
                 if (!server.HasExited)
                 {
-                    StreamWriter server_stdin = server.StandardInput;
-                    server_stdin.Write('\n');
+                    server.StandardInput.Write('\n');
                     // Close only releases this process handle, not the daemon itself. Shutting the
                     // daemon down is left to its reaction to the newline.
                     server.Close();
